@@ -8,7 +8,7 @@ namespace Org.Tensorflow.Lite {
 	public sealed partial class DataType : global::Java.Lang.Enum {
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/DataType", typeof (DataType));
 
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
