@@ -71,9 +71,7 @@ namespace Android.Runtime {
 			if (x == IntPtr.Zero)
 				return result;
 			((delegate* unmanaged<IntPtr, void>) t [17]) (e);
-			IntPtr c = GetObjectClass (x);
-			string message = JNIEnv.GetString (CallObjectMethod (x, GetMethodID (c, "toString", "()Ljava/lang/String;", false), null), JniHandleOwnership.TransferLocalRef);
-			DeleteLocalRef (c);
+			string message = JNIEnv.GetString (Java.Lang.Object._members.InstanceMethods.InvokeObject ("toString.()Ljava/lang/String;", x, null), JniHandleOwnership.TransferLocalRef);
 			DeleteLocalRef (x);
 			throw new Java.Lang.Throwable (message);
 		}
@@ -117,12 +115,6 @@ namespace Android.Runtime {
 			return Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) t [27]) (e, c));
 		}
 
-		internal static IntPtr GetObjectClass (IntPtr o)
-		{
-			IntPtr* t = Table (out IntPtr e);
-			return Check (((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) t [31]) (e, o));
-		}
-
 		// Method ids (instance or static) and static field ids, by name and signature.
 		internal static IntPtr GetMemberID (int index, IntPtr c, string name, string signature)
 		{
@@ -131,12 +123,6 @@ namespace Android.Runtime {
 			fixed (byte* s = Utf8 (signature))
 				return Check (((delegate* unmanaged<IntPtr, IntPtr, byte*, byte*, IntPtr>) t [index]) (e, c, n, s));
 		}
-
-		internal static IntPtr GetMethodID (IntPtr c, string name, string signature, bool isStatic) =>
-			GetMemberID (isStatic ? 113 : 33, c, name, signature);
-
-		internal static IntPtr GetStaticFieldID (IntPtr c, string name, string signature) =>
-			GetMemberID (144, c, name, signature);
 
 		internal static IntPtr CallObjectMethod (IntPtr o, IntPtr m, Java.Interop.JniArgumentValue* args)
 		{
