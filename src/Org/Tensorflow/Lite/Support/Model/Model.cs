@@ -274,8 +274,7 @@ namespace Org.Tensorflow.Lite.Support.Model {
 			{
 				global::Org.Tensorflow.Lite.Support.Model.Model.Builder __this = global::Java.Lang.Object.GetObject<global::Org.Tensorflow.Lite.Support.Model.Model.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Org.Tensorflow.Lite.Support.Model.Model.Device device = global::Java.Lang.Object.GetObject<global::Org.Tensorflow.Lite.Support.Model.Model.Device> (native_device, JniHandleOwnership.DoNotTransfer);
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetDevice (device));
-				return __ret;
+				return JNIEnv.ToLocalJniHandle (__this.SetDevice (device));
 			}
 #pragma warning restore 0169
 

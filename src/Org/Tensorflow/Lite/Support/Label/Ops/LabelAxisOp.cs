@@ -88,8 +88,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
             Org.Tensorflow.Lite.Support.Tensorbuffer.TensorBuffer buffer = global::Java.Lang.Object.GetObject<Org.Tensorflow.Lite.Support.Tensorbuffer.TensorBuffer> (native_buffer, JniHandleOwnership.DoNotTransfer);
             // The managed result becomes a new local reference for the Java caller, which owns and
             // frees it.
-            IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Apply (buffer));
-            return __ret;
+            return JNIEnv.ToLocalJniHandle (__this.Apply (buffer));
         }
 
         [global::Android.Runtime.Register ("org/tensorflow/lite/support/label/ops/LabelAxisOp$Builder", DoNotGenerateAcw=true)]
@@ -166,8 +165,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
                 // The incoming Java string is read into a managed string without taking ownership
                 // of its reference.
                 string filePath = JNIEnv.GetString (native_filePath, JniHandleOwnership.DoNotTransfer);
-                IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.AddAxisLabel (context, axis, filePath));
-                return __ret;
+                return JNIEnv.ToLocalJniHandle (__this.AddAxisLabel (context, axis, filePath));
             }
 
             static Delegate cb_addAxisLabel_ILjava_util_List_;
@@ -203,8 +201,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
                 // The Java list is wrapped, not copied, so the override sees the caller's list
                 // directly.
                 global::System.Collections.Generic.IList<string> labels = JavaList<string>.FromJniHandle (native_labels, JniHandleOwnership.DoNotTransfer);
-                IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.AddAxisLabel (axis, labels));
-                return __ret;
+                return JNIEnv.ToLocalJniHandle (__this.AddAxisLabel (axis, labels));
             }
 
             static Delegate cb_build;
