@@ -48,8 +48,8 @@ namespace Org.Tensorflow.Lite.Support.Label {
 				__args [0] = new JniArgumentValue (native_axisLabels);
 				// The buffer's existing peer handle is passed as is; a null buffer becomes a Java
 				// null.
-				__args [1] = new JniArgumentValue ((tensorBuffer == null) ? IntPtr.Zero : ((global::Java.Interop.IJavaPeerable) tensorBuffer).PeerReference.Handle);
-				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", ((object) this).GetType (), __args);
+				__args [1] = new JniArgumentValue ((tensorBuffer == null) ? IntPtr.Zero : tensorBuffer.PeerReference.Handle);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", this, __args);
 			} finally {
@@ -70,8 +70,8 @@ namespace Org.Tensorflow.Lite.Support.Label {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_axisLabels);
-				__args [1] = new JniArgumentValue ((tensorBuffer == null) ? IntPtr.Zero : ((global::Java.Interop.IJavaPeerable) tensorBuffer).PeerReference.Handle);
-				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/Map;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", ((object) this).GetType (), __args);
+				__args [1] = new JniArgumentValue ((tensorBuffer == null) ? IntPtr.Zero : tensorBuffer.PeerReference.Handle);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/Map;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/Map;Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)V", this, __args);
 			} finally {

@@ -221,12 +221,12 @@ namespace Org.Tensorflow.Lite.Support.Model {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 					// A null context is passed as a null handle; any rejection of it is left to
 					// the Java constructor.
-					__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+					__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 					__args [1] = new JniArgumentValue (native_modelPath);
 					// Start and finish are split so the handle is set in between;
 					// FinishCreateInstance runs the constructor against that already-registered
 					// peer.
-					JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;)V", ((object) this).GetType (), __args);
+					JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;)V", GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Ljava/lang/String;)V", this, __args);
 				} finally {
@@ -289,7 +289,7 @@ namespace Org.Tensorflow.Lite.Support.Model {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// A null device goes through as a Java null rather than throwing here.
-					__args [0] = new JniArgumentValue (device == null ? IntPtr.Zero : ((global::Java.Lang.Object) device).Handle);
+					__args [0] = new JniArgumentValue (device == null ? IntPtr.Zero : device.Handle);
 					JniObjectReference __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					return global::Java.Lang.Object.GetObject<Org.Tensorflow.Lite.Support.Model.Model.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {

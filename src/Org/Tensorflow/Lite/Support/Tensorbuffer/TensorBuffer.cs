@@ -36,7 +36,7 @@ namespace Org.Tensorflow.Lite.Support.Tensorbuffer {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_shape);
-				__args [1] = new JniArgumentValue ((dataType == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dataType).Handle);
+				__args [1] = new JniArgumentValue ((dataType == null) ? IntPtr.Zero : dataType.Handle);
 				JniObjectReference __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<Org.Tensorflow.Lite.Support.Tensorbuffer.TensorBuffer> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {

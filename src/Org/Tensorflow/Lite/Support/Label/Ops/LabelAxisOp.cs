@@ -43,7 +43,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 // A null builder is passed to Java as a null reference rather than raising here;
                 // any check is left to the Java constructor.
-                __args[0] = new JniArgumentValue(builder == null ? IntPtr.Zero : ((global::Java.Lang.Object)builder).Handle);
+                __args[0] = new JniArgumentValue(builder == null ? IntPtr.Zero : builder.Handle);
                 // Two-phase creation: StartCreateInstance allocates the Java object, SetHandle
                 // binds it to this managed peer, and only then FinishCreateInstance runs the Java
                 // constructor, so callbacks made during construction find this wrapper.
@@ -62,7 +62,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
         {
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-                __args [0] = new JniArgumentValue ((buffer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) buffer).Handle);
+                __args [0] = new JniArgumentValue ((buffer == null) ? IntPtr.Zero : buffer.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("apply.(Lorg/tensorflow/lite/support/tensorbuffer/TensorBuffer;)Lorg/tensorflow/lite/support/label/TensorLabel;", this, __args);
                 // The returned TensorLabel arrives as a local reference that the wrapper takes
                 // over; a null result from Java comes back as null.
@@ -134,7 +134,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
                 IntPtr native_filePath = JNIEnv.NewString (filePath);
                 try {
                     JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-                    __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                    __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                     __args [1] = new JniArgumentValue (axis);
                     __args [2] = new JniArgumentValue (native_filePath);
                     var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("addAxisLabel.(Landroid/content/Context;ILjava/lang/String;)Lorg/tensorflow/lite/support/label/ops/LabelAxisOp$Builder;", this, __args);
