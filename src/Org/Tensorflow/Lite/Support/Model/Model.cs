@@ -185,7 +185,7 @@ namespace Org.Tensorflow.Lite.Support.Model {
 		[global::Android.Runtime.Register ("org/tensorflow/lite/support/model/Model$Builder", DoNotGenerateAcw=true)]
 		public partial class Builder : global::Java.Lang.Object {
 
-			internal static new IntPtr class_ref {
+			internal static IntPtr class_ref {
 				get {
 					return _members.JniPeerType.PeerReference.Handle;
 				}
@@ -332,7 +332,7 @@ namespace Org.Tensorflow.Lite.Support.Model {
 		public sealed partial class Device : global::Java.Lang.Enum {
 			internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/support/model/Model$Device", typeof (Device));
 
-			internal static new IntPtr class_ref {
+			internal static IntPtr class_ref {
 				get {
 					return _members.JniPeerType.PeerReference.Handle;
 				}

@@ -16,7 +16,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
     public class LabelAxisOp : global::Java.Lang.Object {
 
 
-        internal static new IntPtr class_ref {
+        internal static IntPtr class_ref {
             get {
                 return _members.JniPeerType.PeerReference.Handle;
             }
@@ -95,7 +95,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
         public class Builder : global::Java.Lang.Object {
             
 
-            internal static new IntPtr class_ref {
+            internal static IntPtr class_ref {
                 get {
                     return _members.JniPeerType.PeerReference.Handle;
                 }
@@ -235,7 +235,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
             /// Peer members are keyed by the JNI name of the nested Builder class; it must match
             /// the Register attribute above, or method lookups fail.
             /// </summary>
-            internal static new readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/support/label/ops/LabelAxisOp$Builder", typeof (Builder));
+            internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/support/label/ops/LabelAxisOp$Builder", typeof (Builder));
             
 
             /// <summary>
@@ -258,7 +258,7 @@ namespace Org.Tensorflow.Lite.Support.Label.Ops
         /// The JNI class name here must match the Register attribute on the class, since every
         /// method lookup resolves through it.
         /// </summary>
-        internal new static readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/support/label/ops/LabelAxisOp", typeof (LabelAxisOp));
+        internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/tensorflow/lite/support/label/ops/LabelAxisOp", typeof (LabelAxisOp));
         
 
         public override global::Java.Interop.JniPeerMembers JniPeerMembers {
